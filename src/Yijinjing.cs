@@ -41,7 +41,7 @@ namespace DamoYijinjing {
         /// Folder holding the executable, taken from the assembly's CodeBase. Posture pictures are
         /// looked up as loose files in this folder, not as embedded resources.
         /// </summary>
-        private string strFilePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+        private string strFilePath = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
 
         /// <summary>
         /// 必需的设计器变量。
@@ -108,7 +108,7 @@ namespace DamoYijinjing {
             Main.common.PictureIndex = 1;
             // The file name is built from the posture and picture numbers. For example,
             // MethodIndex 3 and PictureIndex 1 give "3_1.gif" beside the executable.
-            PictureFile = strFilePath + "\\" + Main.common.MethodIndex.ToString() + "_" + Main.common.PictureIndex.ToString() + ".gif";
+            PictureFile = Path.Combine(strFilePath, Main.common.MethodIndex.ToString() + "_" + Main.common.PictureIndex.ToString() + ".gif");
             // If no file exists, the picture box keeps whatever image and background it already
             // had. The designer image and black background stay until a file is found.
             if (File.Exists(PictureFile)) 
