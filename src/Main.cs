@@ -12,12 +12,20 @@ namespace DamoYijinjing {
     }
 
     /// <summary>
-    /// The current posture (1 to 12), its picture, and the view type (1 picture, 2 method, 3 verse).
     /// The program opens on posture 1 in the picture view.
     /// </summary>
     public class Common {
+        /// <summary>
+        /// 功式, 1 to 12.
+        /// </summary>
         public int MethodIndex = 1;
+        /// <summary>
+        /// The picture of that posture.
+        /// </summary>
         public int PictureIndex = 1;
+        /// <summary>
+        /// 1 picture, 2 method text, 3 verse.
+        /// </summary>
         public int TypeIndex = 1;
     }
 }
