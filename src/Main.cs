@@ -1,6 +1,4 @@
 namespace DamoYijinjing {
-    using System;
-
     /// <summary>
     /// Holds the state shared by the screens, outside any one form.
     /// </summary>
