@@ -12,6 +12,7 @@ namespace DamoYijinjing.Tests {
     public class YijinjingTests {
         const string Method1 = "    ①预备桩功";
         const string Verse1 = "立身期正下，环拱手当胸，气定神皆敛，心澄貌亦恭。";
+        static readonly string Picture1 = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "1_1.gif");
 
         /// <summary>
         /// Each test begins where the program begins: posture 1, picture view.
@@ -84,21 +85,20 @@ namespace DamoYijinjing.Tests {
                 Assert.True(Picture(form).Visible);
                 Assert.False(Text(form).Visible);
                 Assert.Equal(Color.White, Picture(form).BackColor);
-                Assert.Equal(new Bitmap(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "1_1.gif")).Size, Picture(form).Image.Size);
+                Assert.Equal(new Bitmap(Picture1).Size, Picture(form).Image.Size);
             }
         }
 
         [Fact]
         public void Picture_view_without_the_file_keeps_the_black_designer_image() {
-            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "1_1.gif");
-            File.Move(file, file + ".away");
+            File.Move(Picture1, Picture1 + ".away");
             try {
                 using (Yijinjing form = Open()) {
                     Assert.Equal(Color.Black, Picture(form).BackColor);
                     Assert.Equal(new Size(1, 1), Picture(form).Image.Size);
                 }
             } finally {
-                File.Move(file + ".away", file);
+                File.Move(Picture1 + ".away", Picture1);
             }
         }
 
