@@ -116,7 +116,9 @@ namespace DamoYijinjing {
                 // The background switches from the designer's black to white once a posture
                 // picture is shown.
                 pictureBox1.BackColor = Color.White;
+                Image oldImage = pictureBox1.Image;
                 pictureBox1.Image = new System.Drawing.Bitmap(PictureFile);
+                oldImage?.Dispose();
             }
         }
 
